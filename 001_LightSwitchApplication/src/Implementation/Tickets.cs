@@ -1,5 +1,32 @@
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+
 namespace LightSwitchApplication.Implementation
 {
+    #region Contexts
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "12.0.0.0"), global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public partial class ApplicationData : global::System.Data.Objects.ObjectContext
+    {
+        public ApplicationData(string connectionString) : base(connectionString, "ApplicationData")
+        {
+        }
+
+        public global::System.Data.Objects.ObjectSet<Tickets> TicketsSet
+        {
+            get
+            {
+                if ((this._TicketsSet == null))
+                {
+                    this._TicketsSet = base.CreateObjectSet<Tickets>("TicketsSet");
+                }
+                return this._TicketsSet;
+            }
+        }
+        private global::System.Data.Objects.ObjectSet<Tickets> _TicketsSet;
+    }
+
+    #endregion
+
     #region Entities
 
     /// <summary>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="LightSwitchApplication.Global" Language="C#" %>
