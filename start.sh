@@ -34,7 +34,7 @@ http {
     }
 }
 CONF
-fastcgi-mono-server4 /applications=/:"$webroot" /socket=unix:"$run/fastcgi.sock" &
+fastcgi-mono-server4 /applications=/:"$webroot" /socket=unix /filename="$run/fastcgi.sock" &
 fastcgi=$!
 nginx -c "$run/nginx.conf" &
 nginx=$!

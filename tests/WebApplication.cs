@@ -29,23 +29,25 @@ namespace LightSwitchApplication.Tests
             listener.Stop();
             server = Process.Start(new ProcessStartInfo("bash", Path.Combine(TicketData.Root, "start.sh") + " " + port) { UseShellExecute = false });
             Client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port + "/"), Timeout = TimeSpan.FromSeconds(60) };
-            for (int attempt = 0; ; attempt++)
+            for (int attempt = 0; attempt < 60 && !Answers(); attempt++)
             {
-                try
-                {
-                    if (Client.GetAsync("").Result.StatusCode != HttpStatusCode.BadGateway)
-                    {
-                        break;
-                    }
-                }
-                catch (AggregateException) when (attempt < 60)
-                {
-                }
                 Thread.Sleep(1000);
             }
         }
 
         public HttpClient Client { get; }
+
+        private bool Answers()
+        {
+            try
+            {
+                return Client.GetAsync("").Result.StatusCode != HttpStatusCode.BadGateway;
+            }
+            catch (AggregateException)
+            {
+                return false;
+            }
+        }
 
         public void Dispose()
         {
