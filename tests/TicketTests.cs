@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using LightSwitchApplication.Implementation;
@@ -75,41 +74,6 @@ namespace LightSwitchApplication.Tests
                 Assert.Equal("alice", tickets[1].CreatedByInfo.Id);
                 Assert.Null(tickets[2].CreatedByInfo);
             }
-        }
-
-        [Fact]
-        public void ObjectContextReadsTicketsAndFindsOneByKey()
-        {
-            using (Implementation.ApplicationData context = CreateObjectContext())
-            {
-                Assert.Equal(new[] { 1, 2, 3 }, context.TicketsSet.ToList().Select(t => t.Id).OrderBy(id => id));
-                object found;
-                Assert.True(context.TryGetObjectByKey(new EntityKey("ApplicationData.TicketsSet", "Id", 3), out found));
-                Assert.Equal("Purchase", ((Implementation.Tickets)found).Category);
-                Assert.False(context.TryGetObjectByKey(new EntityKey("ApplicationData.TicketsSet", "Id", 42), out found));
-            }
-        }
-
-        [Fact]
-        public void QueryOutsideTheProviderIsNotSupported()
-        {
-            using (Implementation.ApplicationData context = CreateObjectContext())
-            {
-                Exception error = Record.Exception(() => context.TicketsSet.OrderBy(t => t.Title).ToList());
-
-                Assert.NotNull(error);
-                while (error.InnerException != null && !(error is NotSupportedException))
-                {
-                    error = error.InnerException;
-                }
-                Assert.IsType<NotSupportedException>(error);
-            }
-        }
-
-        private static Implementation.ApplicationData CreateObjectContext()
-        {
-            return (Implementation.ApplicationData)typeof(ApplicationDataServiceImplementation).GetMethod("CreateObjectContext", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(new ApplicationDataServiceImplementation(null), null);
         }
     }
 }

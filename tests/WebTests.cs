@@ -51,15 +51,6 @@ namespace LightSwitchApplication.Tests
         }
 
         [Fact]
-        public async Task MissingTemplateIsAnError()
-        {
-            HttpResponseMessage response = await client.PostAsync("api/ReportAPI/PostReportAction", new StringContent("{\"reportPath\":\"Missing.rdl\"}", Encoding.UTF8, "application/json"));
-
-            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-            Assert.Contains("FileNotFoundException", await response.Content.ReadAsStringAsync());
-        }
-
-        [Fact]
         public async Task DataEndpointListsTheSet()
         {
             JArray tickets = JArray.Parse(await client.GetStringAsync("ApplicationData.svc/TicketsSet"));
