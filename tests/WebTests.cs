@@ -25,6 +25,8 @@ namespace LightSwitchApplication.Tests
 
             Assert.Equal("TicketReport", (string)report["reportName"]);
             Assert.Equal(new[] { "Printer jam", "VPN down", "New laptop" }, report["dataSets"]["ETickets"].OrderBy(t => (int)t["Id"]).Select(t => (string)t["Title"]));
+            // The path check ignores case, so the same template under another case gets the tickets too.
+            Assert.Equal(3, (await PostReportAction("ticketreport.rdl"))["dataSets"]["ETickets"].Count());
         }
 
         [Fact]
@@ -67,9 +69,9 @@ namespace LightSwitchApplication.Tests
             Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("Default.aspx")).StatusCode);
         }
 
-        private async Task<JObject> PostReportAction()
+        private async Task<JObject> PostReportAction(string reportPath = "TicketReport.rdl")
         {
-            HttpResponseMessage response = await client.PostAsync("api/ReportAPI/PostReportAction", new StringContent("{\"reportPath\":\"TicketReport.rdl\"}", Encoding.UTF8, "application/json"));
+            HttpResponseMessage response = await client.PostAsync("api/ReportAPI/PostReportAction", new StringContent("{\"reportPath\":\"" + reportPath + "\"}", Encoding.UTF8, "application/json"));
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return JObject.Parse(await response.Content.ReadAsStringAsync());
         }

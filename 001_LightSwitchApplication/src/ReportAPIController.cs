@@ -49,9 +49,9 @@ namespace LightSwitchApplication
         /// <returns>void</returns>
         public void OnReportLoaded(ReportViewerOptions reportOption)
         {
-            // This is a case-sensitive substring match on the path, so any template whose path
-            // contains TicketReport receives ticket data.
-            if (reportOption.ReportModel.ReportPath.Contains("TicketReport"))
+            // This substring match on the path ignores case like the path check above, so any
+            // template whose path contains TicketReport receives ticket data.
+            if (reportOption.ReportModel.ReportPath.IndexOf("TicketReport", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 // The name "ETickets" must match the dataset name in the template. Clearing first
                 // replaces the template's own sources instead of adding a second one.
