@@ -18,7 +18,7 @@ namespace LightSwitchApplication
 
         public static List<ETickets> GetTickets()
         {
-            List<ETickets> dt = new List<ETickets>();
+            List<ETickets> result = new List<ETickets>();
 
             // The context is disposed when this block ends, so each field is copied into a plain
             // ETickets before returning.
@@ -31,19 +31,18 @@ namespace LightSwitchApplication
                 foreach (Tickets t in tickets)
                 {
                     ETickets d = new ETickets();
-                    Tickets t1 = t as Tickets;
-                    d.Id = (t as Tickets).Id;
-                    d.Title = t1.Title;
-                    d.Category = t1.Category;
-                    d.Status = t1.Status;
-                    d.Date_Create = t1.Date_Create;
+                    d.Id = t.Id;
+                    d.Title = t.Title;
+                    d.Category = t.Category;
+                    d.Status = t.Status;
+                    d.Date_Create = t.Date_Create;
                    
-                    dt.Add(d);
+                    result.Add(d);
 
                 }
 
                
-                return (dt);
+                return result;
             }
         }
 
